@@ -147,7 +147,7 @@ namespace FENREREN
                     frm.ShowDialog();
                 }
                 //初始化成功后，进入主界面。
-                MainForm newFrm = new MainForm();
+                MainForm2 newFrm = new MainForm2();
                 // Modal, so Close runs only after the main window closes, which ends
                 // Application.Run.
                 newFrm.ShowDialog();

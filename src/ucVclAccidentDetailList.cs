@@ -58,7 +58,7 @@ namespace FENREREN
                     return;
                 try
                 {
-                    string sourceFileName = Application.StartupPath + @"\模板\车辆交通事故记录明细.xls";
+                    string sourceFileName = Path.Combine(Application.StartupPath, "模板", "车辆交通事故记录明细.xls");
                     string fileName = this.saveFileDialog1.FileName;
                     // The template is copied over the chosen file, replacing any existing file,
                     // and the copy is then filled in place.

@@ -181,7 +181,7 @@ namespace FENREREN
                 // The template is copied over the chosen file first; every ExportToExcel and
                 // InsertBlankRows call below then writes into that copy, so an export that fails
                 // partway leaves a partly filled file at the chosen path.
-                string sTempFile = Application.StartupPath + "\\模板\\车辆技术档案.xls";
+                string sTempFile = System.IO.Path.Combine(Application.StartupPath, "模板", "车辆技术档案.xls");
                 string sCurFile = this.saveFileDialog1.FileName;
                 System.IO.File.Copy(sTempFile, sCurFile, true);
                 //导出车辆基本信息

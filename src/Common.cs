@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+
+namespace Common
+{
+    public class baseTextBox : TextBox
+    {
+    }
+
+    public class baseButton : Button
+    {
+    }
+
+    public class baseComboBox : ComboBox
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace FENREREN
+{
+    public class FrmChangePWD : Form
+    {
+    }
+}

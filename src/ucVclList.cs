@@ -1,0 +1,6 @@
+namespace FENREREN
+{
+    public class ucVclList : BaseUserControl
+    {
+    }
+}
