@@ -80,10 +80,9 @@ namespace FENREREN.Tests
             TestSession.Start();
             Click("btn新增", null, Vehicle(运输公司车辆业务.新增, f =>
             {
-                Assert.Equal(new object[] { "粤A", "粤B" }, C<SelfDefinedOptions>(f, "cbb车牌号码前缀").Items.Cast<object>());
-                Assert.Equal(new object[] { "货车", "客车" }, C<SelfDefinedOptions>(f, "cbb车辆类别").Items.Cast<object>());
-                Assert.Equal(new object[] { "一级", "二级" }, C<SelfDefinedOptions>(f, "cbb资质等级").Items.Cast<object>());
-                Assert.Equal(new object[] { "3个月", "6个月" }, C<SelfDefinedOptions>(f, "cbb二级维护周期").Items.Cast<object>());
+                Assert.Equal("粤A,粤B 货车,客车 国有,私营 公司经营,挂靠经营 一级,二级 自有,租赁 3个月,6个月", string.Join(" ",
+                    new[] { "cbb车牌号码前缀", "cbb车辆类别", "cbb经济类型", "cbb经营组织方式", "cbb资质等级", "cbb运力来源", "cbb二级维护周期" }
+                    .Select(n => string.Join(",", C<SelfDefinedOptions>(f, n).Items.Cast<object>()))));
                 Assert.True(C<RadioButton>(f, "rb_蓝色").Checked);
                 Assert.True(C<RadioButton>(f, "rb_Valid").Checked);
                 Assert.Equal(DateTime.Today, C<DateTimePicker>(f, "dtp号牌变更日期").Value.Date);
@@ -254,7 +253,7 @@ namespace FENREREN.Tests
         public void LoadSplitsThePlateAndSetsColourAndStatusButtons(string plate, string colour, string status, string prefix, string number, bool valid, bool invalid, bool yellow)
         {
             TestSession.Start();
-            int id = TestSession.AddVehicle(plate, status: status);
+            TestSession.AddVehicle(plate, status: status);
             TestSession.Sql("UPDATE 车辆 SET 车牌颜色 = @p0", colour);
             Click("btn查看", plate, Vehicle(运输公司车辆业务.查看, f =>
             {
