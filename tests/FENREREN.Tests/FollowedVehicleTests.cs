@@ -10,44 +10,9 @@ namespace FENREREN.Tests
     /// <summary>Followed vehicles: ucUserList opens FrmEditUserVcl for the selected person, which follows (FrmSelectVehicle) and unfollows.</summary>
     public class FollowedVehicleTests
     {
-        /// <summary>Shows a list module on a form and fills it as MainForm2 does (its grid selects rows only when
-        /// shown), selects the row whose column holds value (none when null) and clicks the tool strip button; the
-        /// handlers answer the windows that open.</summary>
-        internal static List<string> ClickInList(Func<BaseUserControl> module, string column, object value, string button, params Action<Form>[] handlers)
-        {
-            return Ui.Run(() =>
-            {
-                using (Form host = new Form())
-                {
-                    BaseUserControl uc = module();
-                    host.Controls.Add(uc);
-                    host.Show();
-                    uc.InitControls();
-                    Select(Ui.Find<DataGridView>(uc, "dgvList"), column, value);
-                    Ui.Field<ToolStripButton>(uc, button).PerformClick();
-                }
-            }, handlers);
-        }
-
         private static List<string> OpenFollowed(string person, params Action<Form>[] handlers)
         {
-            return ClickInList(() => new ucUserList(), "姓名", person, "btn关注车辆", handlers);
-        }
-
-        /// <summary>A handler that runs steps once the window's own loop is running and then closes it: under Mono a
-        /// dialog opened straight from a handler would never be answered, as the timer that answers windows does
-        /// not tick again while a handler runs.</summary>
-        internal static Action<Form> Later(Action<Form> steps)
-        {
-            return f => f.BeginInvoke((Action)(() => { try { steps(f); } finally { f.Close(); } }));
-        }
-
-        /// <summary>Makes the row whose column holds value the grid's one selected row; none when value is null.</summary>
-        internal static void Select(DataGridView dgv, string column, object value)
-        {
-            dgv.ClearSelection();
-            foreach (DataGridViewRow row in dgv.Rows)
-                if (value != null && value.Equals(((DataRowView)row.DataBoundItem)[column])) row.Selected = true;
+            return Ui.ClickInList(() => new ucUserList(), "姓名", person, "btn关注车辆", handlers);
         }
 
         private static string[] Plates(Form f)
@@ -93,15 +58,16 @@ namespace FENREREN.Tests
             Action<Form> choose = f =>
             {
                 offered = Plates(f);
-                Select(Ui.Find<DataGridView>(f, "dgvList"), "车牌号码", "粤A22222");
+                Ui.Select(Ui.Find<DataGridView>(f, "dgvList"), "车牌号码", "粤A22222");
                 Ui.Find<Button>(f, "btnOK").PerformClick();
             };
-            List<string> shown = OpenFollowed("管理员", Later(f =>
+            List<string> shown = OpenFollowed("管理员", f =>
             {
                 Ui.Field<ToolStripButton>(f, "btn新增").PerformClick();
                 plates = Plates(f);
                 Ui.Field<ToolStripButton>(f, "btn新增").PerformClick();
-            }), choose, choose, Ui.Answer(DialogResult.OK));
+                f.Close();
+            }, choose, choose, Ui.Answer(DialogResult.OK));
 
             Assert.Equal(new[] { "管理员关注的车辆", "选择车辆", "选择车辆", "不能重复关注车辆！" }, shown);
             Assert.Equal(new[] { "粤A11111", "粤A22222" }, offered);
@@ -117,18 +83,19 @@ namespace FENREREN.Tests
             TestSession.Sql("INSERT INTO 关注车辆 VALUES (1, @p0, '管理员', '2024-01-01 00:00:00')", vehicle);
             string[] plates = null;
             long stillFollowed = 0;
-            List<string> shown = OpenFollowed("管理员", Later(f =>
+            List<string> shown = OpenFollowed("管理员", f =>
             {
                 DataGridView dgv = Ui.Find<DataGridView>(f, "dgvList");
                 ToolStripButton unfollow = Ui.Field<ToolStripButton>(f, "btn删除");
                 dgv.ClearSelection();
                 unfollow.PerformClick();
-                Select(dgv, "车牌号码", "粤A11111");
+                Ui.Select(dgv, "车牌号码", "粤A11111");
                 unfollow.PerformClick();
                 stillFollowed = Follows(vehicle);
                 unfollow.PerformClick();
                 plates = Plates(f);
-            }), Ui.Answer(DialogResult.OK), Ui.Answer(DialogResult.No), Ui.Answer(DialogResult.Yes));
+                f.Close();
+            }, Ui.Answer(DialogResult.OK), Ui.Answer(DialogResult.No), Ui.Answer(DialogResult.Yes));
 
             Assert.Equal(new[] { "管理员关注的车辆", "请先选择要取消关注的车辆记录！", "你确定要取消关注选中的车辆信息吗？", "你确定要取消关注选中的车辆信息吗？" }, shown);
             Assert.Equal(1L, stillFollowed);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
-using static FENREREN.Tests.FollowedVehicleTests;
 
 namespace FENREREN.Tests
 {
@@ -25,13 +24,13 @@ namespace FENREREN.Tests
 
         private static List<string> OpenLoan(params Action<Form>[] handlers)
         {
-            return ClickInList(() => new ucVclBusinessList(), "车牌号码", "粤A11111", "btn贷款与还款", handlers);
+            return Ui.ClickInList(() => new ucVclBusinessList(), "车牌号码", "粤A11111", "btn贷款与还款", handlers);
         }
 
         /// <summary>Selects the instalment and clicks 还款.</summary>
         private static void Repay(Form loan, int instalment)
         {
-            Select(Ui.Find<DataGridView>(loan, "dgvList"), "车辆还款ID", instalment);
+            Ui.Select(Ui.Find<DataGridView>(loan, "dgvList"), "车辆还款ID", instalment);
             Ui.Field<ToolStripButton>(loan, "btn还款").PerformClick();
         }
 
@@ -51,7 +50,7 @@ namespace FENREREN.Tests
         {
             TestSession.Start();
             int vehicle = TestSession.AddVehicle("粤A11111");
-            List<string> shown = OpenLoan(Later(f =>
+            List<string> shown = OpenLoan(f =>
             {
                 Ui.Find<NumericUpDown>(f, "nud公司滞纳金比例").Value = 0.0015m;
                 Ui.Find<NumericUpDown>(f, "nud银行滞纳金比例").Value = 0.0025m;
@@ -63,12 +62,13 @@ namespace FENREREN.Tests
                 cells["还款期数"].Value = 3;
                 cells["还款日期"].Value = new DateTime(2030, 1, 15);
                 cells["还款金额"].Value = 1500m;
-                Select(dgv, "车辆还款ID", -2);
+                Ui.Select(dgv, "车辆还款ID", -2);
                 Ui.Field<ToolStripButton>(f, "btn删除").PerformClick();
                 Ui.Field<ToolStripButton>(f, "btn保存").PerformClick();
                 dgv.Rows[0].Cells["还款金额"].Value = 1600m;
                 Ui.Field<ToolStripButton>(f, "btn保存").PerformClick();
-            }), Ui.Answer(DialogResult.Yes));
+                f.Close();
+            }, Ui.Answer(DialogResult.Yes));
 
             Assert.Equal(new[] { "查看车辆贷款与还款记录", "你确定要删除选中的还款记录吗？" }, shown);
             Assert.Equal("0.0015 0.0025", TestSession.Sql("SELECT 公司滞纳金比例 || ' ' || 银行滞纳金比例 FROM 车辆贷款 WHERE 车辆ID = @p0", vehicle));
@@ -80,11 +80,12 @@ namespace FENREREN.Tests
         {
             int[] ids = SeedLoan();
             string state = null;
-            List<string> shown = OpenLoan(Later(f =>
+            List<string> shown = OpenLoan(f =>
             {
                 Repay(f, ids[0]);
                 state = (string)Ui.Find<DataGridView>(f, "dgvList").Rows[0].Cells["还款状态"].Value;
-            }), r => Ui.Find<Button>(r, "btnOK").PerformClick());
+                f.Close();
+            }, r => Ui.Find<Button>(r, "btnOK").PerformClick());
 
             Assert.Equal(new[] { "查看车辆贷款与还款记录", "车辆还款" }, shown);
             Assert.Equal("已还款", state);
@@ -97,7 +98,7 @@ namespace FENREREN.Tests
         public void 全部还款PaysEveryUnpaidInstalmentOfTheLoanTypeAtTheBankRateAndNothingBeforeDue()
         {
             int[] ids = SeedLoan();
-            List<string> shown = OpenLoan(Later(f => Repay(f, ids[2])), r =>
+            List<string> shown = OpenLoan(f => { Repay(f, ids[2]); f.Close(); }, r =>
             {
                 Ui.Find<RadioButton>(r, "radioButton2").Checked = true;
                 Ui.Find<Button>(r, "btnOK").PerformClick();
@@ -112,14 +113,15 @@ namespace FENREREN.Tests
         public void RepaymentNeedsASavedUnpaidInstalmentAndClosingItLeavesAllUnpaid()
         {
             int[] ids = SeedLoan();
-            List<string> shown = OpenLoan(Later(f =>
+            List<string> shown = OpenLoan(f =>
             {
                 Repay(f, ids[1]);
                 Repay(f, ids[4]);
                 Repay(f, 0);
                 Ui.Find<NumericUpDown>(f, "nud银行滞纳金比例").Value = 0.003m;
                 Repay(f, ids[1]);
-            }), r => Ui.Find<Button>(r, "btnCancel").PerformClick(), Ui.Answer(DialogResult.OK), Ui.Answer(DialogResult.OK), Ui.Answer(DialogResult.OK));
+                f.Close();
+            }, r => Ui.Find<Button>(r, "btnCancel").PerformClick(), Ui.Answer(DialogResult.OK), Ui.Answer(DialogResult.OK), Ui.Answer(DialogResult.OK));
 
             Assert.Equal(new[] { "查看车辆贷款与还款记录", "车辆还款", "请先选择一条未还款的还款记录！", "请先选择一条未还款的还款记录！", "请先保存贷款与还款记录！" }, shown);
             Assert.Equal(new[] { "未还款   ", "未还款   ", "未还款   ", "未还款   " }, ids.Take(4).Select(Instalment));

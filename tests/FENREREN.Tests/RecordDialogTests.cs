@@ -26,10 +26,7 @@ namespace FENREREN.Tests
         /// <summary>Selects the list's row of the given vehicle, or none.</summary>
         private static void Select(Control uc, int vehicleID = 0)
         {
-            DataGridView dgv = Ui.Find<DataGridView>(uc, "dgvList");
-            dgv.ClearSelection();
-            foreach (DataGridViewRow row in dgv.Rows)
-                row.Selected = (int)((DataRowView)row.DataBoundItem)["车辆ID"] == vehicleID;
+            Ui.Select(Ui.Find<DataGridView>(uc, "dgvList"), "车辆ID", vehicleID);
         }
 
         private static void Click(Form dialog, string button)
@@ -42,24 +39,12 @@ namespace FENREREN.Tests
             return Ui.Find<DataGridView>(dialog, "dgvList").Rows[row].Cells[column].Value;
         }
 
-        /// <summary>A handler that runs the script in the dialog's own loop, once the handler has returned, so that the
-        /// message boxes the script opens go to the next handlers; a failure is kept in errors and closes the dialog.</summary>
-        private static Action<Form> Later(Action<Form> script, List<Exception> errors)
-        {
-            return f => f.BeginInvoke((Action)(() =>
-            {
-                try { script(f); }
-                catch (Exception ex) { errors.Add(ex); f.Close(); }
-            }));
-        }
-
         [Fact]
         public void RecordDialogAddsEditsSavesAndDeletesTheVehiclesRecordsAndDropsWhatIsNotSaved()
         {
             TestSession.Start();
             int v1 = TestSession.AddVehicle("粤A11111"), v2 = TestSession.AddVehicle("粤A22222");
             TestSession.Sql("INSERT INTO 车辆违章记录 (车辆ID, 违章地点) VALUES (@p0, '中山路'), (@p1, '解放路')", v1, v2);
-            List<Exception> errors = new List<Exception>();
             List<string> shown = Ui.Run(() =>
             {
                 ucVclBusinessList uc = Init(new ucVclBusinessList());
@@ -68,7 +53,7 @@ namespace FENREREN.Tests
                 Select(uc, v1);
                 Ui.Field<ToolStripButton>(uc, "btn违章").PerformClick();
                 Ui.Field<ToolStripButton>(uc, "btn违章").PerformClick();
-            }, Ui.Answer(DialogResult.OK), Later(f =>
+            }, Ui.Answer(DialogResult.OK), f =>
             {
                 Assert.Equal("粤A11111的车辆违章记录", Ui.Find<GroupBox>(f, "groupBox1").Text);
                 Assert.Equal(new object[] { "中山路" }, new[] { Cell(f, 0, "违章地点") });
@@ -85,7 +70,7 @@ namespace FENREREN.Tests
                 Assert.Equal(1, dgv.Rows.Count);
                 Click(f, "btn新增");
                 Click(f, "btnCancel");
-            }, errors), Ui.Answer(DialogResult.Yes), Later(f =>
+            }, Ui.Answer(DialogResult.Yes), f =>
             {
                 // Neither the unsaved delete nor the unsaved new row was kept.
                 Assert.Equal(new object[] { "中山路", "北京路" }, new[] { Cell(f, 0, "违章地点"), Cell(f, 1, "违章地点") });
@@ -93,8 +78,7 @@ namespace FENREREN.Tests
                 Click(f, "btn删除");
                 Click(f, "btn保存");
                 Click(f, "btnCancel");
-            }, errors), Ui.Answer(DialogResult.Yes));
-            Assert.Empty(errors);
+            }, Ui.Answer(DialogResult.Yes));
             Assert.Equal(new[] { "请先选择一条车辆记录！", "编辑车辆违章记录", "你确定要删除选中的记录吗？", "编辑车辆违章记录", "你确定要删除选中的记录吗？" }, shown);
             Assert.Equal("北京路|管理员", TestSession.Sql("SELECT group_concat(违章地点 || '|' || 登记人) FROM 车辆违章记录 WHERE 车辆ID = @p0", v1));
             Assert.Equal("解放路", TestSession.Sql("SELECT group_concat(违章地点) FROM 车辆违章记录 WHERE 车辆ID = @p0", v2));
@@ -144,19 +128,6 @@ namespace FENREREN.Tests
             finally { if (made) Directory.Delete(dir, true); }
         }
 
-        /// <summary>Answers Mono's save dialog as a user does: types the file name, clicks Save.</summary>
-        private static Action<Form> SaveAs(string file)
-        {
-            return f =>
-            {
-                List<Control> all = new List<Control>();
-                for (Queue<Control> todo = new Queue<Control>(new[] { f }); todo.Count > 0;)
-                    foreach (Control c in todo.Dequeue().Controls) { all.Add(c); todo.Enqueue(c); }
-                all.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                all.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
-            };
-        }
-
         private static string NewFile()
         {
             return Path.Combine(Path.GetDirectoryName(StandInServer.DatabaseFile), Guid.NewGuid().ToString("N") + ".xls");
@@ -183,7 +154,7 @@ namespace FENREREN.Tests
                 ucVclTechList uc = Init(new ucVclTechList());
                 Select(uc, v1);
                 Ui.Field<ToolStripButton>(uc, "btnExport").PerformClick();
-            }, SaveAs(file), Ui.Answer(DialogResult.OK)));
+            }, Ui.ChooseFile(file), Ui.Answer(DialogResult.OK)));
             Assert.Equal("导出成功！", shown.Last());
 
             HSSFWorkbook book = new HSSFWorkbook(new MemoryStream(File.ReadAllBytes(file)));
@@ -210,7 +181,7 @@ namespace FENREREN.Tests
                 v1, DateTime.Today.ToString("yyyy-MM-dd HH:mm:ss"));
             string file = NewFile();
             WithTemplates(() => shown = Ui.Run(() => Ui.Field<ToolStripButton>(Init(new ucVclAccidentDetailList()), "btnExport").PerformClick(),
-                SaveAs(file), Ui.Answer(DialogResult.OK)));
+                Ui.ChooseFile(file), Ui.Answer(DialogResult.OK)));
             Assert.Equal("导出成功！", shown.Last());
             ISheet sheet = new HSSFWorkbook(new MemoryStream(File.ReadAllBytes(file))).GetSheetAt(0);
             Assert.Equal(new[] { "粤A11111", "黄色", DateTime.Today.ToString("yyyy年MM月dd日"), "中山路", "800", "王五" },

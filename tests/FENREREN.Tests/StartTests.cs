@@ -28,34 +28,13 @@ namespace FENREREN.Tests
             Settings["AutoLogin"] = false;
         }
 
-        private static Exception failed;
         private static FrmInitData init;
-
-        /// <summary>A handler that drives its window once the timer tick that found it has returned: under Mono a tick
-        /// does not run while another runs, so only then are the windows it opens answered by the next handlers.</summary>
-        private static Action<Form> Later(Action<Form> drive)
-        {
-            return f => f.BeginInvoke(new Action(() =>
-            {
-                try { drive(f); }
-                catch (Exception ex) { failed = failed ?? ex; f.Close(); }
-            }));
-        }
-
-        /// <summary>Runs action as Ui.Run does, and fails with what failed in a Later handler.</summary>
-        private static List<string> Run(Action action, params Action<Form>[] handlers)
-        {
-            failed = null;
-            List<string> shown = Ui.Run(action, handlers);
-            if (failed != null) throw new Exception("in a window", failed);
-            return shown;
-        }
 
         /// <summary>Runs the start as Program.Main does (FrmInitData in its message loop, until the main window closes);
         /// the handlers answer the windows it opens in turn.</summary>
         private static List<string> Start(params Action<Form>[] handlers)
         {
-            return Run(() => Application.Run(init = new FrmInitData()), handlers);
+            return Ui.Run(() => Application.Run(init = new FrmInitData()), handlers);
         }
 
         /// <summary>Fills the login window and clicks 登录.</summary>
@@ -72,7 +51,7 @@ namespace FENREREN.Tests
         /// by 退出; more answer the windows that main opens.</summary>
         private static List<string> StartMain(Action<MainForm2> main, params Action<Form>[] more)
         {
-            Action<Form> mainWindow = Later(f => { main((MainForm2)f); Ui.Field<ToolStripMenuItem>(f, "Button简单退出").PerformClick(); });
+            Action<Form> mainWindow = f => { main((MainForm2)f); Ui.Field<ToolStripMenuItem>(f, "Button简单退出").PerformClick(); };
             return Start(new[] { f => Login(f, "admin", "123456"), Ui.Answer(DialogResult.Cancel), mainWindow }.Concat(more).ToArray());
         }
 
@@ -89,15 +68,15 @@ namespace FENREREN.Tests
         public void LoginRefusesAnEmptyFieldOrAWrongPasswordAndStaysOpen()
         {
             TestSession.Start(false);
-            List<string> shown = Run(() => Assert.Equal(DialogResult.OK, new FrmLogin().ShowDialog()),
-                Later(f =>
+            List<string> shown = Ui.Run(() => Assert.Equal(DialogResult.OK, new FrmLogin().ShowDialog()),
+                f =>
                 {
                     Login(f, "", "123456");
                     Login(f, "admin", "");
                     Login(f, "admin", "654321");
                     Assert.True(f.Visible);
                     Login(f, "admin", "123456");
-                }),
+                },
                 Ui.Answer(DialogResult.OK), Ui.Answer(DialogResult.OK), Ui.Answer(DialogResult.OK));
             Assert.Equal(new[] { "用户登录", "请输入用户名和密码！", "请输入用户名和密码！", "用户名或密码错误！" }, shown);
         }
@@ -176,7 +155,7 @@ namespace FENREREN.Tests
         {
             FirstStart();
             List<string> shown = StartMain(f => Ui.Field<ToolStripMenuItem>(f, "btn更改密码").PerformClick(),
-                Later(f =>
+                f =>
                 {
                     foreach (string[] p in new[] { new[] { "123456", "", "" }, new[] { "123456", "abc", "abd" }, new[] { "654321", "abc", "abc" }, new[] { "123456", "abc", "abc" } })
                     {
@@ -187,7 +166,7 @@ namespace FENREREN.Tests
                         Ui.Find<Button>(f, "btnOK").PerformClick();
                     }
                     Assert.Equal(DialogResult.OK, f.DialogResult);
-                }),
+                },
                 Ui.Answer(DialogResult.OK), Ui.Answer(DialogResult.OK), Ui.Answer(DialogResult.OK), Ui.Answer(DialogResult.OK));
             Assert.Equal(new[] { "修改密码", "新密码不能为空！", "两次输入的新密码不一致！", "原密码错误！", "密码修改成功！" }, shown.Skip(3));
             Assert.Equal("用户名或密码错误！", EnforceInfo._BnsDriver.Login("admin", "123456"));

@@ -82,16 +82,19 @@ namespace FENREREN.Tests
                         if (f == null) return;
                         seen.Add(f);
                         shown.Add(TextOf(f));
-                        try
+                        if (shown.Count > handlers.Length)
                         {
-                            if (shown.Count <= handlers.Length) handlers[shown.Count - 1](f);
-                            else f.DialogResult = DialogResult.Cancel;
-                        }
-                        catch (Exception ex)
-                        {
-                            error = error ?? ex;
                             f.DialogResult = DialogResult.Cancel;
+                            return;
                         }
+                        // Under Mono a tick does not run while another runs, so the handler runs once this tick has
+                        // returned: the windows it opens then go to the next handlers.
+                        Action<Form> handler = handlers[shown.Count - 1];
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            try { handler(f); }
+                            catch (Exception ex) { error = error ?? ex; f.Close(); }
+                        }));
                     };
                     timer.Start();
                     try { action(); }
@@ -104,10 +107,50 @@ namespace FENREREN.Tests
             return shown;
         }
 
+        /// <summary>Shows a list module on a form and fills it as MainForm2 does (its grid selects rows only when
+        /// shown), selects the row whose column holds value (none when null) and clicks the tool strip button; the
+        /// handlers answer the windows that open.</summary>
+        public static List<string> ClickInList(Func<BaseUserControl> module, string column, object value, string button, params Action<Form>[] handlers)
+        {
+            return Ui.Run(() =>
+            {
+                using (Form host = new Form())
+                {
+                    BaseUserControl uc = module();
+                    host.Controls.Add(uc);
+                    host.Show();
+                    uc.InitControls();
+                    Select(Ui.Find<DataGridView>(uc, "dgvList"), column, value);
+                    Ui.Field<ToolStripButton>(uc, button).PerformClick();
+                }
+            }, handlers);
+        }
+
         /// <summary>A handler that closes the window with the given answer.</summary>
         public static Action<Form> Answer(DialogResult result)
         {
             return f => f.DialogResult = result;
+        }
+
+        /// <summary>A handler that answers Mono's open or save file dialog as a user does: types the file name, then accepts.</summary>
+        public static Action<Form> ChooseFile(string file)
+        {
+            return f =>
+            {
+                List<Control> all = new List<Control>();
+                for (Queue<Control> todo = new Queue<Control>(new[] { f }); todo.Count > 0;)
+                    foreach (Control c in todo.Dequeue().Controls) { all.Add(c); todo.Enqueue(c); }
+                all.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                ((Button)f.AcceptButton).PerformClick();
+            };
+        }
+
+        /// <summary>Makes the row whose column holds value the grid's one selected row; none when value is null.</summary>
+        public static void Select(DataGridView dgv, string column, object value)
+        {
+            dgv.ClearSelection();
+            foreach (DataGridViewRow row in dgv.Rows)
+                if (value != null && value.Equals(((System.Data.DataRowView)row.DataBoundItem)[column])) row.Selected = true;
         }
 
         private static string TextOf(Form f)

@@ -16,25 +16,13 @@ namespace FENREREN.Tests
     {
         private string[] listed;
 
-        /// <summary>ucVclList on a shown form (the grid selects rows only once it is created), the row of
-        /// the plate selected (none for null), then the button clicked; listed holds the plates after.</summary>
+        /// <summary>Clicks ucVclList's button with the plate's row selected (none for null); listed holds the plates after.</summary>
         private List<string> Click(string button, string plate, params Action<Form>[] handlers)
         {
-            return Ui.Run(() =>
-            {
-                using (Form host = new Form())
-                {
-                    ucVclList uc = new ucVclList();
-                    host.Controls.Add(uc);
-                    host.Show();
-                    uc.InitControls();
-                    DataGridView dgv = Ui.Find<DataGridView>(uc, "dgvList");
-                    dgv.ClearSelection();
-                    foreach (DataGridViewRow r in dgv.Rows) r.Selected = (string)r.Cells["车牌号码"].Value == plate;
-                    Ui.Field<ToolStripButton>(uc, button).PerformClick();
-                    listed = ((DataTable)dgv.DataSource).Rows.Cast<DataRow>().Select(r => (string)r["车牌号码"]).OrderBy(p => p).ToArray();
-                }
-            }, handlers);
+            ucVclList uc = null;
+            List<string> shown = Ui.ClickInList(() => uc = new ucVclList(), "车牌号码", plate, button, handlers);
+            listed = ((DataTable)Ui.Field<DataGridView>(uc, "dgvList").DataSource).Rows.Cast<DataRow>().Select(r => (string)r["车牌号码"]).OrderBy(p => p).ToArray();
+            return shown;
         }
 
         /// <summary>A handler for FrmEditVehicle: checks its business type and row, then acts.</summary>
@@ -48,9 +36,6 @@ namespace FENREREN.Tests
                 act(fv);
             };
         }
-
-        /// <summary>Runs the steps once the handler has returned: only then are the windows they open answered.</summary>
-        private static void Later(Form f, Action steps) { f.BeginInvoke(steps); }
 
         private static T C<T>(Form f, string name) where T : Control { return Ui.Find<T>(f, name); }
         private static void Press(Form f, string name) { C<Button>(f, name).PerformClick(); }
@@ -154,7 +139,7 @@ namespace FENREREN.Tests
             List<string> shown = Click("btn迁出", "粤A11111", Vehicle(运输公司车辆业务.迁出, f =>
             {
                 Assert.False(C<Button>(f, "btnOK").Enabled);
-                Later(f, () => Press(f, "btn迁出"));
+                Press(f, "btn迁出");
             }), Ui.Answer(DialogResult.Yes));
             Assert.Equal("车辆迁出后，你公司将无法看到此车档案！确实要迁出吗？", shown[1]);
             Assert.Equal("迁出|0", Row("状态||'|'||运输公司ID", "粤A11111"));
@@ -166,7 +151,7 @@ namespace FENREREN.Tests
         public void EachMissingRequiredFieldIsRefusedAndNothingSaved()
         {
             TestSession.Start();
-            List<string> shown = Click("btn新增", null, Vehicle(运输公司车辆业务.新增, f => Later(f, () =>
+            List<string> shown = Click("btn新增", null, Vehicle(运输公司车辆业务.新增, f =>
             {
                 Press(f, "btnOK");
                 C<SelfDefinedOptions>(f, "cbb车牌号码前缀").Text = "粤A";
@@ -177,7 +162,7 @@ namespace FENREREN.Tests
                 C<RadioButton>(f, "rb_Valid").Checked = false;
                 Press(f, "btnOK");
                 Press(f, "btnCancel");
-            })), Ui.Answer(DialogResult.OK), Ui.Answer(DialogResult.OK), Ui.Answer(DialogResult.OK), Ui.Answer(DialogResult.OK));
+            }), Ui.Answer(DialogResult.OK), Ui.Answer(DialogResult.OK), Ui.Answer(DialogResult.OK), Ui.Answer(DialogResult.OK));
             Assert.Equal(new[] { "请选择车牌号码前缀！", "请填写车牌号码！", "请填写车主名称！", "请选择车辆状态！" }, shown.Skip(1));
             Assert.Equal(0L, TestSession.Sql("SELECT COUNT(*) FROM 车辆"));
         }
@@ -190,21 +175,13 @@ namespace FENREREN.Tests
             string photo = Path.Combine(Path.GetDirectoryName(StandInServer.DatabaseFile), "photo.png");
             File.WriteAllBytes(photo, Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAIAAACQd1PeAAAADElEQVR4nGP4z8AAAAMBAQDJ/pLvAAAAAElFTkSuQmCC"));
             string shownPhoto = null;
-            List<string> shown = Click("btn编辑", "粤A11111", Vehicle(运输公司车辆业务.编辑, f => Later(f, () =>
+            List<string> shown = Click("btn编辑", "粤A11111", Vehicle(运输公司车辆业务.编辑, f =>
             {
                 C<TabControl>(f, "tabControl1").SelectedIndex = 1;
                 Press(f, "btn上传");
                 shownPhoto = C<PictureBox>(f, "picPhoto").ImageLocation;
                 Press(f, "btnCancel");
-            })), dialog =>
-            {
-                // Mono's OpenFileDialog is this modal form, its parts private fields of FileDialog:
-                // type the path into its file name box and press its open button.
-                OpenFileDialog ofd = Ui.Field<OpenFileDialog>(Application.OpenForms.OfType<FrmEditVehicle>().Single(), "openFileDialog1");
-                Func<string, object> part = name => typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ofd);
-                ((ComboBox)part("fileNameComboBox")).Text = photo;
-                ((Button)part("openSaveButton")).PerformClick();
-            });
+            }), Ui.ChooseFile(photo));
             Assert.Equal("请从电脑里选择要上传的图片文件", shown[1]);
             Assert.Equal(photo, shownPhoto);
             string stored = null;
@@ -224,14 +201,14 @@ namespace FENREREN.Tests
             TestSession.AddVehicle("粤A11111");
             int id = TestSession.AddVehicle("粤B99999", "王五", company: 0, status: "迁出");
             string copied = null;
-            List<string> shown = Click("btn新增", null, Vehicle(运输公司车辆业务.新增, f => Later(f, () =>
+            List<string> shown = Click("btn新增", null, Vehicle(运输公司车辆业务.新增, f =>
             {
                 Press(f, "btn从运政系统获取");
                 Press(f, "btn从本系统迁入");
                 copied = C<SelfDefinedOptions>(f, "cbb车牌号码前缀").Text + C<baseTextBox>(f, "tbx车牌号码").Text + C<baseTextBox>(f, "tbx车主名称").Text;
                 C<RadioButton>(f, "rb_Valid").Checked = true;
                 Press(f, "btnOK");
-            })), Ui.Answer(DialogResult.OK), select =>
+            }), Ui.Answer(DialogResult.OK), select =>
             {
                 DataGridView dgv = C<DataGridView>(select, "dgvList");
                 Assert.Equal(new object[] { "粤B99999" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["车牌号码"].Value));
