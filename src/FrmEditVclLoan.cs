@@ -282,7 +282,6 @@ namespace FENREREN
             this.nud公司滞纳金比例.Name = "nud公司滞纳金比例";
             this.nud公司滞纳金比例.Size = new Size(150, 29);
             this.nud公司滞纳金比例.TabIndex = 0;
-            this.nud公司滞纳金比例.TextAlign = HorizontalAlignment.Right;
             // 
             // label2
             // 
@@ -300,7 +299,6 @@ namespace FENREREN
             this.nud银行滞纳金比例.Name = "nud银行滞纳金比例";
             this.nud银行滞纳金比例.Size = new Size(150, 29);
             this.nud银行滞纳金比例.TabIndex = 1;
-            this.nud银行滞纳金比例.TextAlign = HorizontalAlignment.Right;
             // 
             // groupBox1
             // 
