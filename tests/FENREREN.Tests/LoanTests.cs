@@ -99,7 +99,7 @@ namespace FENREREN.Tests
         {
             int[] ids = SeedLoan();
             Action<Form> pay = r => Ui.Find<Button>(r, "btnOK").PerformClick();
-            OpenLoan(Later(f => { Repay(f, ids[1]); Repay(f, ids[2]); }), pay, pay);
+            OpenLoan(f => { Repay(f, ids[1]); Repay(f, ids[2]); f.Close(); }, pay, pay);
 
             Assert.Equal(new[] { "未还款   ", "已还款 0 0 1000", "已还款 5 20 2020", "未还款   " }, ids.Take(4).Select(Instalment));
         }
