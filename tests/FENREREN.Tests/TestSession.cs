@@ -58,6 +58,9 @@ namespace FENREREN.Tests
 
         static Ui()
         {
+            // Mono's file dialogs open in the Desktop folder when the folder they last used is gone, and refuse
+            // every file there while that folder does not exist.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             Thread thread = new Thread(() => { foreach (Action a in queue.GetConsumingEnumerable()) a(); });
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
