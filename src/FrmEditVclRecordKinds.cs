@@ -35,70 +35,35 @@ namespace FENREREN
     public class FrmEditVclMainUnit : FrmEditVclRecords<车辆主要部件更换情况DataTable>
     {
         public FrmEditVclMainUnit() : base(EnforceInfo._BnsVehicle.GetVehicleMainUnitsByConditions, EnforceInfo._BnsVehicle.SaveVehicleMainUnits) { }
-
-        public static string[] BuildPrintData(车辆主要部件更换情况DataTable dt)
-        {
-            return BuildPrintData((System.Data.DataTable)dt);
-        }
     }
 
     public class FrmEditVclMaintenance : FrmEditVclRecords<车辆修理和二级维护记录DataTable>
     {
         public FrmEditVclMaintenance() : base(EnforceInfo._BnsVehicle.GetVehicleMaintenancesByConditions, EnforceInfo._BnsVehicle.SaveVehicleMaintenances) { }
-
-        public static string[] BuildPrintData(车辆修理和二级维护记录DataTable dt)
-        {
-            return BuildPrintData((System.Data.DataTable)dt);
-        }
     }
 
     public class FrmEditVclTecRank : FrmEditVclRecords<车辆技术等级评定记录DataTable>
     {
         public FrmEditVclTecRank() : base(EnforceInfo._BnsVehicle.GetVehicleTecRanksByConditions, EnforceInfo._BnsVehicle.SaveVehicleTecRanks) { }
-
-        public static string[] BuildPrintData(车辆技术等级评定记录DataTable dt)
-        {
-            return BuildPrintData((System.Data.DataTable)dt);
-        }
     }
 
     public class FrmEditVclKYRank : FrmEditVclRecords<客车类型及等级评定记录DataTable>
     {
         public FrmEditVclKYRank() : base(EnforceInfo._BnsVehicle.GetVehicleKYRanksByConditions, EnforceInfo._BnsVehicle.SaveVehicleKYRanks) { }
-
-        public static string[] BuildPrintData(客车类型及等级评定记录DataTable dt)
-        {
-            return BuildPrintData((System.Data.DataTable)dt);
-        }
     }
 
     public class FrmEditVclChange : FrmEditVclRecords<车辆变更记录DataTable>
     {
         public FrmEditVclChange() : base(EnforceInfo._BnsVehicle.GetVehicleChangesByConditions, EnforceInfo._BnsVehicle.SaveVehicleChanges) { }
-
-        public static string[] BuildPrintData(车辆变更记录DataTable dt)
-        {
-            return BuildPrintData((System.Data.DataTable)dt);
-        }
     }
 
     public class FrmEditVclMileAge : FrmEditVclRecords<车辆行驶里程记录DataTable>
     {
         public FrmEditVclMileAge() : base(EnforceInfo._BnsVehicle.GetVehicleMileAgesByConditions, EnforceInfo._BnsVehicle.SaveVehicleMileAges) { }
-
-        public static string[] BuildPrintData(车辆行驶里程记录DataTable dt)
-        {
-            return BuildPrintData((System.Data.DataTable)dt);
-        }
     }
 
     public class FrmEditVclAccident : FrmEditVclRecords<车辆交通事故记录DataTable>
     {
         public FrmEditVclAccident() : base(EnforceInfo._BnsVehicle.GetVehicleAccidentsByConditions, EnforceInfo._BnsVehicle.SaveVehicleAccidents) { }
-
-        public static string[] BuildPrintData(车辆交通事故记录DataTable dt)
-        {
-            return BuildPrintData((System.Data.DataTable)dt);
-        }
     }
 }

@@ -43,7 +43,7 @@ namespace FENREREN
         /// "row^column^value". Every record table starts with its ID and 车辆ID and ends with 登记人
         /// and 登记时间, which are not printed.
         /// </summary>
-        protected static string[] BuildPrintData(DataTable dt)
+        public static string[] BuildPrintData(DataTable dt)
         {
             List<string> data = new List<string>();
             for (int i = 0; i < dt.Rows.Count; i++)
