@@ -129,8 +129,8 @@ namespace FENREREN
              // The table must exist before the initial search, because btnSearch_Click merges into
              // it and btnExport_Click reads its row count.
              this.dt = new DataTable();
-             this.dgvList.DataSource = this.dt;
              this.btnSearch_Click(null, null);
+             this.dgvList.DataSource = this.dt;
         }
 
         protected override void Dispose(bool disposing)

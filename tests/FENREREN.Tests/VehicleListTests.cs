@@ -7,12 +7,12 @@ using Xunit;
 
 namespace FENREREN.Tests
 {
-    /// <summary>The given list modules, through InitControls and their search buttons, on the stand-in database.</summary>
+    /// <summary>The given list modules, through InitControls and their search buttons, on the stand-in database; read from the grid's cells.</summary>
     public class VehicleListTests
     {
         private static string[] Column(Control uc, string column)
         {
-            return ((DataTable)Ui.Find<DataGridView>(uc, "dgvList").DataSource).Rows.Cast<DataRow>().Select(r => r[column].ToString()).OrderBy(p => p).ToArray();
+            return Ui.Find<DataGridView>(uc, "dgvList").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells[column].FormattedValue)).OrderBy(p => p).ToArray();
         }
 
         [Theory]
