@@ -541,7 +541,7 @@ namespace FENREREN
                 // method reads only and never saves the file.
                 for (int i = 2; true; i++)
                 {
-                    if (string.IsNullOrWhiteSpace(ws.Cells[i, "A"].Value))
+                    if (string.IsNullOrWhiteSpace(Convert.ToString(ws.Cells[i, "A"].Value)))
                         break;
 
                     DataRow dr = dt.NewRow();

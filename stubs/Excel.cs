@@ -150,12 +150,15 @@ namespace Microsoft.Office.Interop.Excel
             }
         }
 
-        // The top-left cell's text, or null when it is missing or empty.
+        // The top-left cell's value as Excel gives it: a number as double, a date as DateTime, else
+        // its text, or null when it is missing or empty.
         public object Value
         {
             get
             {
                 ICell cell = GetCell(sheet, row, col, false);
+                if (cell != null && cell.CellType == CellType.Numeric)
+                    return DateUtil.IsCellDateFormatted(cell) ? (object)cell.DateCellValue : cell.NumericCellValue;
                 string text = cell == null ? "" : new DataFormatter().FormatCellValue(cell);
                 return text.Length == 0 ? null : text;
             }

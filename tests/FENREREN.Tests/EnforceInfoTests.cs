@@ -46,12 +46,17 @@ namespace FENREREN.Tests
             Assert.Equal("粤A22222", Cell(file, 5, 0));
 
             EnforceInfo.ExportToExcel(file, 1, new[] { "3^A^粤A33333", "3^B^王五" });
+            HSSFWorkbook wb;
+            using (FileStream fs = File.OpenRead(file)) wb = new HSSFWorkbook(fs);
+            wb.GetSheetAt(0).GetRow(3).CreateCell(0).SetCellValue(12345d);
+            using (FileStream fs = File.Create(file)) wb.Write(fs);
             DataTable dt = Vehicles();
             dt.Rows.Add("旧", "行");
-            EnforceInfo.ImportFromExcel(file, 1, dt);
-            Assert.Equal(2, dt.Rows.Count);
+            Assert.Empty(Ui.Run(() => EnforceInfo.ImportFromExcel(file, 1, dt)));
+            Assert.Equal(4, dt.Rows.Count);
             Assert.Equal("粤A33333", dt.Rows[1]["车牌号码"]);
             Assert.Equal("王五", dt.Rows[1]["车主名称"]);
+            Assert.Equal("12345", dt.Rows[2]["车牌号码"]);
         }
 
         [Fact]
