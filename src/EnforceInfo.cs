@@ -334,9 +334,10 @@ namespace FENREREN
                 return;
             }
 
-            Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
+            Microsoft.Office.Interop.Excel.Application excelApp = null;
             try
             {
+                excelApp = new Microsoft.Office.Interop.Excel.Application();
                 excelApp.Visible = false;
                 excelApp.AlertBeforeOverwriting = false;    //不弹出对话框询问是否确定覆盖同名文件
                 excelApp.DisplayAlerts = false;             //覆盖源文件时不给出提示
@@ -440,10 +441,13 @@ namespace FENREREN
             finally
             {
                 // The workbooks are closed before Quit so the hidden Excel instance does not stay
-                // open holding the file.
-                excelApp.Visible = false;
-                excelApp.Workbooks.Close();
-                excelApp.Quit();
+                // open holding the file. There is none to close when Excel could not be started.
+                if (excelApp != null)
+                {
+                    excelApp.Visible = false;
+                    excelApp.Workbooks.Close();
+                    excelApp.Quit();
+                }
             }
 
 
@@ -465,9 +469,10 @@ namespace FENREREN
                 return;
             }
 
-            Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
+            Microsoft.Office.Interop.Excel.Application excelApp = null;
             try
             {
+                excelApp = new Microsoft.Office.Interop.Excel.Application();
                 excelApp.Visible = false;
                 excelApp.AlertBeforeOverwriting = false;    //不弹出对话框询问是否确定覆盖同名文件
                 excelApp.DisplayAlerts = false;             //覆盖源文件时不给出提示
@@ -492,9 +497,12 @@ namespace FENREREN
             }
             finally
             {
-                excelApp.Visible = false;
-                excelApp.Workbooks.Close();
-                excelApp.Quit();
+                if (excelApp != null)
+                {
+                    excelApp.Visible = false;
+                    excelApp.Workbooks.Close();
+                    excelApp.Quit();
+                }
 
             }
 
@@ -513,9 +521,10 @@ namespace FENREREN
                 MessageBox.Show("文书模板未找到！" + strExcelFileName, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
+            Microsoft.Office.Interop.Excel.Application excelApp = null;
             try
             {
+                excelApp = new Microsoft.Office.Interop.Excel.Application();
                 excelApp.Visible = false;
                 excelApp.AlertBeforeOverwriting = false;    //不弹出对话框询问是否确定覆盖同名文件
                 excelApp.DisplayAlerts = false;             //覆盖源文件时不给出提示
@@ -560,9 +569,12 @@ namespace FENREREN
             }
             finally
             {
-                excelApp.Visible = false;
-                excelApp.Workbooks.Close();
-                excelApp.Quit();
+                if (excelApp != null)
+                {
+                    excelApp.Visible = false;
+                    excelApp.Workbooks.Close();
+                    excelApp.Quit();
+                }
             }
         }
     }
