@@ -176,10 +176,10 @@ namespace FENREREN
         {
             for (int i = 0; i < clb用户类别.Items.Count; i++)
             {
-                // Contains matches substrings, so an item is checked whenever its text appears
-                // anywhere in strUserTypes. For example, "管理" would be checked by "管理员". Every
+                // strUserTypes is the comma-joined form GetUserTypeChecked gives, so an item is
+                // checked only when it is one of its parts: "管理员" does not check "管理". Every
                 // other item is unchecked, so earlier checks do not carry over.
-                if (strUserTypes.Contains(clb用户类别.Items[i].ToString()))
+                if (Array.IndexOf(strUserTypes.Split(','), clb用户类别.Items[i].ToString()) >= 0)
                 {
                     clb用户类别.SetItemChecked(i, true);
                 }
@@ -296,12 +296,12 @@ namespace FENREREN
             foreach (EnterpriseService.Enterprise.查询条件Row row in dt查询条件)
             {
                 // Empty values and "%%" are skipped, because "%%" matches everything as a LIKE
-                // pattern. Each remaining condition has its placeholder replaced by the raw value
-                // text.
+                // pattern. Each remaining condition has its placeholder replaced by the value as a
+                // quoted literal, its quotes doubled.
                 if (!string.IsNullOrEmpty(row.变量值) && row.变量值 != "%%")
                 {
                     sb.Append("and (");
-                    sb.Append(row.查询条件.Replace(row.变量名, row.变量值));
+                    sb.Append(row.查询条件.Replace(row.变量名, "'" + row.变量值.Replace("'", "''") + "'"));
                     sb.Append(") ");
                 }
             }

@@ -86,8 +86,8 @@ namespace FENREREN.Tests
             dt.Rows.Add("运输公司ID = @ID", "@ID", "1");
             dt.Rows.Add("车牌号码 like @车牌号码", "@车牌号码", "%%");
             dt.Rows.Add("状态 = @状态", "@状态", "");
-            dt.Rows.Add("车主名称 like @车主名称", "@车主名称", "'%张%'");
-            Assert.Equal("(运输公司ID = 1) and (车主名称 like '%张%') ", EnforceInfo.BuildWhereClauseForDataView(dt));
+            dt.Rows.Add("车主名称 like @车主名称", "@车主名称", "%O'Neil%");
+            Assert.Equal("(运输公司ID = '1') and (车主名称 like '%O''Neil%') ", EnforceInfo.BuildWhereClauseForDataView(dt));
         }
 
         [Fact]
@@ -112,7 +112,7 @@ namespace FENREREN.Tests
                 EnforceInfo.SetUserTypeChecked(clb, "货主,司机");
                 Assert.Equal("货主,司机", EnforceInfo.GetUserTypeChecked(clb));
                 EnforceInfo.SetUserTypeChecked(clb, "管理员");
-                Assert.Equal("管理", EnforceInfo.GetUserTypeChecked(clb));
+                Assert.Equal("", EnforceInfo.GetUserTypeChecked(clb));
             });
         }
 
