@@ -160,11 +160,13 @@ namespace FENREREN
             if (logErr != "OK")
             {
                 MessageBox.Show("保存日志失败！错误信息为：" + logErr, "出错提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // The payments are stored, so they are accepted: closing keeps them and saving
+                // again does not resend them.
+                dr车辆还款.Table.AcceptChanges();
                 return;
             }
-            // Changes are accepted only after both the save and the log succeed. Doing it before
-            // DialogResult closes the form means the RejectChanges in FormClosing has nothing left
-            // to undo.
+            // Changes are accepted once the save has succeeded. Doing it before DialogResult
+            // closes the form means the RejectChanges in FormClosing has nothing left to undo.
             dr车辆还款.Table.AcceptChanges();
             DialogResult = DialogResult.OK;
         }

@@ -206,17 +206,18 @@ namespace FENREREN
                 return;
             }
 
+            // Accepted as soon as the server has the row, so a second Save does not insert it again
+            // and closing does not undo it.
+            dr.Table.AcceptChanges();
+
             // The row is saved on the server before the log is written. If logging fails the save
-            // stands, but the row keeps its pending state and the form stays open.
+            // stands and the form stays open.
             string logResult = AddLog();
             if (logResult != "OK")
             {
                 MessageBox.Show("保存日志失败！错误信息为：" + logResult, "出错提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-
-            // Accepted only after both the save and the log succeed.
-            dr.Table.AcceptChanges();
 
             DialogResult = DialogResult.OK;
         }
@@ -229,8 +230,8 @@ namespace FENREREN
         private void FrmEditVehicle_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Runs on every close, including after a successful save; by then AcceptChanges has
-            // run, so there is nothing to undo. After a failed save or log write, the pending
-            // edits stay on the row until this discards them. This also discards pending changes
+            // run, so there is nothing to undo. After a failed save, the pending edits stay on the
+            // row until this discards them. This also discards pending changes
             // on any other row of the same table.
             dr.Table.RejectChanges();
         }
@@ -309,14 +310,14 @@ namespace FENREREN
                 return;
             }
 
+            dr.Table.AcceptChanges();
+
             string logResult = AddLog();
             if (logResult != "OK")
             {
                 MessageBox.Show("保存日志失败！错误信息为：" + logResult, "出错提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-
-            dr.Table.AcceptChanges();
 
             DialogResult = DialogResult.OK;
         }

@@ -64,12 +64,20 @@ namespace FENREREN.EnterpriseService
             StandInServer.Scalar("SELECT 1");
         }
 
+        /// <summary>"OK", else the error text, as the saves answer.</summary>
         public string AddOneLog(string tableName, int recordID, string target, 业务类型 type, 业务名称 name, string operation)
         {
-            StandInServer.Scalar("INSERT INTO 日志 (表名, 记录ID, 操作对象, 业务类型, 业务名称, 操作, 操作人, 操作时间) " +
-                "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, (SELECT 姓名 FROM 人员 WHERE 人员ID = @p6), @p7)",
-                tableName, recordID, target, type.ToString(), name.ToString(), operation, StandInServer.CurrentUserID, DateTime.Now);
-            return "OK";
+            try
+            {
+                StandInServer.Scalar("INSERT INTO 日志 (表名, 记录ID, 操作对象, 业务类型, 业务名称, 操作, 操作人, 操作时间) " +
+                    "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, (SELECT 姓名 FROM 人员 WHERE 人员ID = @p6), @p7)",
+                    tableName, recordID, target, type.ToString(), name.ToString(), operation, StandInServer.CurrentUserID, DateTime.Now);
+                return "OK";
+            }
+            catch (Exception ex)
+            {
+                return ex.Message;
+            }
         }
 
         /// <summary>Stores an attachment in a folder beside the database.</summary>

@@ -100,6 +100,24 @@ namespace FENREREN.Tests
         }
 
         [Fact]
+        public void AFailedLogKeepsTheSaveAndSavingAgainAddsNoSecondVehicle()
+        {
+            TestSession.Start();
+            TestSession.Sql("CREATE TRIGGER 日志不可用 BEFORE INSERT ON 日志 BEGIN SELECT RAISE(ABORT, '日志服务不可用'); END");
+            List<string> shown = Click("btn新增", null, Vehicle(运输公司车辆业务.新增, f =>
+            {
+                C<SelfDefinedOptions>(f, "cbb车牌号码前缀").Text = "粤B";
+                C<baseTextBox>(f, "tbx车牌号码").Text = "12345";
+                C<baseTextBox>(f, "tbx车主名称").Text = "张三";
+                Press(f, "btnOK");
+                Press(f, "btnOK");
+                Press(f, "btnCancel");
+            }), Ui.Answer(DialogResult.OK), Ui.Answer(DialogResult.OK));
+            Assert.StartsWith("保存日志失败！错误信息为：", shown[1]);
+            Assert.Equal(1L, TestSession.Sql("SELECT COUNT(*) FROM 车辆 WHERE 车牌号码 = '粤B12345'"));
+        }
+
+        [Fact]
         public void EditChangesTheVehicle()
         {
             TestSession.Start();
