@@ -117,9 +117,10 @@ namespace FENREREN
             }
             catch (Exception ex)
             {
-                // Errors are swallowed here, so RunWorkerCompleted still runs with no error set
-                // and goes on to the main window.
+                // The error is shown, then passed on to RunWorkerCompleted, which then closes this
+                // form instead of opening the main window.
                 MessageBox.Show(ex.Message);
+                throw;
             }
         }
 
@@ -137,6 +138,11 @@ namespace FENREREN
         {
             try
             {
+                if (e.Error != null)
+                {
+                    Close();
+                    return;
+                }
                 this.Hide();
                 this.DialogResult = DialogResult.OK;
                 //如果最近15天内有通知公告，就弹出通知公告阅读窗口
@@ -184,7 +190,7 @@ namespace FENREREN
             this.lblMsg.Size = new Size(74, 21);
             this.lblMsg.TabIndex = 0;
             this.lblMsg.Text = "提示信息";
-            this.lblMsg.Visible = false;
+            this.lblMsg.Visible = true;
             // 
             // progressBar1
             // 

@@ -124,6 +124,18 @@ namespace FENREREN.Tests
         }
 
         [Fact]
+        public void ADataFetchThatFailsIsShownAndOpensNoMainWindow()
+        {
+            FirstStart();
+            List<string> shown = Start(f =>
+            {
+                Login(f, "admin", "123456");
+                TestSession.Sql("DROP TABLE 通知公告");
+            }, Ui.Answer(DialogResult.OK));
+            Assert.Equal(new[] { "用户登录", "SQLite error\r\nno such table: 通知公告" }, shown);
+        }
+
+        [Fact]
         public void EachFunctionOpensItsModuleOrDialogAndAnUnknownKindIsRefused()
         {
             FirstStart();
