@@ -355,6 +355,7 @@ namespace FENREREN
                 // business-type mode.
                 FrmEditVehicle_Load(null, null);
             }
+            f.Dispose();
         }
 
         protected override void Dispose(bool disposing)

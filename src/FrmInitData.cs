@@ -62,7 +62,7 @@ namespace FENREREN
                     Settings.Default.Password = "";
                 Settings.Default.Save();
 
-                frm.Close();
+                frm.Dispose();
                 try
                 {
                     // Throws if the worker is already busy; the catch then closes this form.

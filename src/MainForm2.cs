@@ -135,8 +135,10 @@ namespace FENREREN
                         Assembly asm1 = System.Reflection.Assembly.GetAssembly(type);
                         BaseUserControl Base1 = (BaseUserControl)asm1.CreateInstance(Sel功能Row.类名);
                         Base1.Parameter1 = Sel功能Row.参数1;
-                        // Only one module is shown at a time; the previous one is removed from the
-                        // panel.
+                        // Only one module is shown at a time; the previous one is disposed, which
+                        // also removes it from the panel.
+                        while (splitContainer1.Panel2.Controls.Count > 0)
+                            splitContainer1.Panel2.Controls[0].Dispose();
                         splitContainer1.Panel2.Controls.Clear();
                         Base1.Left = 4;
                         Base1.Top = 6;
@@ -156,6 +158,7 @@ namespace FENREREN
                         Form F1 = (Form)asm2.CreateInstance(Sel功能Row.类名);
                         // The form is modal, so the main window is blocked until it closes.
                         F1.ShowDialog();
+                        F1.Dispose();
                         break;
                     default:
                         System.Windows.Forms.MessageBox.Show("错误的类别！" + Sel功能Row.类型, "出错提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
@@ -186,6 +189,7 @@ namespace FENREREN
         {
             FrmChangePWD FrmChangePWD1 = new FrmChangePWD();
             FrmChangePWD1.ShowDialog();
+            FrmChangePWD1.Dispose();
         }
 
         private void timer1_Tick(object sender, EventArgs e)
