@@ -231,8 +231,8 @@ namespace FENREREN
         {
             // Runs on every close, including after a successful save; by then AcceptChanges has
             // run, so there is nothing to undo. After a failed save, the pending edits stay on the
-            // row until this discards them. This also discards pending changes
-            // on any other row of the same table.
+            // row until this discards them. This also discards pending changes on any other row of
+            // the same table.
             dr.Table.RejectChanges();
         }
 
