@@ -139,7 +139,6 @@ namespace FENREREN
                         // also removes it from the panel.
                         while (splitContainer1.Panel2.Controls.Count > 0)
                             splitContainer1.Panel2.Controls[0].Dispose();
-                        splitContainer1.Panel2.Controls.Clear();
                         Base1.Left = 4;
                         Base1.Top = 6;
                         // The margins are kept on both sides. For example, a 750-wide panel gives
