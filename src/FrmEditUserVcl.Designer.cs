@@ -266,7 +266,7 @@ namespace FENREREN
             this.Name = "FrmEditUserVcl";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "保险";
-            this.Load += new System.EventHandler(this.FrmEditVclDriver_Load);
+            this.Load += new System.EventHandler(this.FrmEditUserVcl_Load);
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
             this.groupBox1.ResumeLayout(false);

@@ -24,7 +24,7 @@ namespace FENREREN
 
         #region 事件处理器
 
-        private void FrmEditVclDriver_Load(object sender, EventArgs e)
+        private void FrmEditUserVcl_Load(object sender, EventArgs e)
         {
             // 显示 GroupBox 标签
             groupBox1.Text = string.Format("{0}关注的车辆记录", dr人员.姓名);

@@ -64,7 +64,7 @@ namespace FENREREN
             InitializeComponent();
         }
 
-        private void FrmEditVehicle_Load(object sender, EventArgs e)
+        private void FrmEditVclRepayment_Load(object sender, EventArgs e)
         {
             lbl贷款类型.Text = dr车辆还款.贷款类型;
 
@@ -176,7 +176,7 @@ namespace FENREREN
             this.Close();
         }
 
-        private void FrmEditVehicle_FormClosing(object sender, FormClosingEventArgs e)
+        private void FrmEditVclRepayment_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Rows go back to their loaded values when the dialog closes without saving.
             dr车辆还款.Table.RejectChanges();
@@ -675,8 +675,8 @@ namespace FENREREN
             this.Name = "FrmEditVclRepayment";
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "车辆信息管理";
-            this.FormClosing += new FormClosingEventHandler(this.FrmEditVehicle_FormClosing);
-            this.Load += new EventHandler(this.FrmEditVehicle_Load);
+            this.FormClosing += new FormClosingEventHandler(this.FrmEditVclRepayment_FormClosing);
+            this.Load += new EventHandler(this.FrmEditVclRepayment_Load);
             this.gb驾驶员登录信息.ResumeLayout(false);
             this.gb驾驶员登录信息.PerformLayout();
             ((ISupportInitialize)(this.nud按期还款总额)).EndInit();
