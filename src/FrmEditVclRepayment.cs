@@ -23,7 +23,7 @@ namespace FENREREN
         private 车辆DataTable dt车辆 = null;
 
         private OpenFileDialog openFileDialog1;
-        private GroupBox gb驾驶员登录信息;
+        private GroupBox gb按期还款;
         private Label label1;
         private Label label2;
         private Label label3;
@@ -217,7 +217,7 @@ namespace FENREREN
         private void InitializeComponent()
         {
             this.openFileDialog1 = new OpenFileDialog();
-            this.gb驾驶员登录信息 = new GroupBox();
+            this.gb按期还款 = new GroupBox();
             this.nud按期还款总额 = new NumericUpDown();
             this.nud按期滞纳金 = new NumericUpDown();
             this.nud按期还款金额 = new NumericUpDown();
@@ -251,7 +251,7 @@ namespace FENREREN
             this.lbl贷款类型 = new Label();
             this.radioButton1 = new RadioButton();
             this.radioButton2 = new RadioButton();
-            this.gb驾驶员登录信息.SuspendLayout();
+            this.gb按期还款.SuspendLayout();
             ((ISupportInitialize)(this.nud按期还款总额)).BeginInit();
             ((ISupportInitialize)(this.nud按期滞纳金)).BeginInit();
             ((ISupportInitialize)(this.nud按期还款金额)).BeginInit();
@@ -269,26 +269,26 @@ namespace FENREREN
             // 
             this.openFileDialog1.Title = "请从电脑里选择要上传的图片文件";
             // 
-            // gb驾驶员登录信息
+            // gb按期还款
             // 
-            this.gb驾驶员登录信息.Controls.Add(this.nud按期还款总额);
-            this.gb驾驶员登录信息.Controls.Add(this.nud按期滞纳金);
-            this.gb驾驶员登录信息.Controls.Add(this.nud按期还款金额);
-            this.gb驾驶员登录信息.Controls.Add(this.nud按期超期天数);
-            this.gb驾驶员登录信息.Controls.Add(this.nud按期还贷期数);
-            this.gb驾驶员登录信息.Controls.Add(this.label1);
-            this.gb驾驶员登录信息.Controls.Add(this.label4);
-            this.gb驾驶员登录信息.Controls.Add(this.label3);
-            this.gb驾驶员登录信息.Controls.Add(this.label2);
-            this.gb驾驶员登录信息.Controls.Add(this.label6);
-            this.gb驾驶员登录信息.Controls.Add(this.label10);
-            this.gb驾驶员登录信息.Location = new Point(14, 93);
-            this.gb驾驶员登录信息.Margin = new Padding(5);
-            this.gb驾驶员登录信息.Name = "gb驾驶员登录信息";
-            this.gb驾驶员登录信息.Padding = new Padding(5);
-            this.gb驾驶员登录信息.Size = new Size(779, 165);
-            this.gb驾驶员登录信息.TabIndex = 0;
-            this.gb驾驶员登录信息.TabStop = false;
+            this.gb按期还款.Controls.Add(this.nud按期还款总额);
+            this.gb按期还款.Controls.Add(this.nud按期滞纳金);
+            this.gb按期还款.Controls.Add(this.nud按期还款金额);
+            this.gb按期还款.Controls.Add(this.nud按期超期天数);
+            this.gb按期还款.Controls.Add(this.nud按期还贷期数);
+            this.gb按期还款.Controls.Add(this.label1);
+            this.gb按期还款.Controls.Add(this.label4);
+            this.gb按期还款.Controls.Add(this.label3);
+            this.gb按期还款.Controls.Add(this.label2);
+            this.gb按期还款.Controls.Add(this.label6);
+            this.gb按期还款.Controls.Add(this.label10);
+            this.gb按期还款.Location = new Point(14, 93);
+            this.gb按期还款.Margin = new Padding(5);
+            this.gb按期还款.Name = "gb按期还款";
+            this.gb按期还款.Padding = new Padding(5);
+            this.gb按期还款.Size = new Size(779, 165);
+            this.gb按期还款.TabIndex = 0;
+            this.gb按期还款.TabStop = false;
             // 
             // nud按期还款总额
             // 
@@ -658,7 +658,7 @@ namespace FENREREN
             this.Controls.Add(this.radioButton2);
             this.Controls.Add(this.radioButton1);
             this.Controls.Add(this.groupBox1);
-            this.Controls.Add(this.gb驾驶员登录信息);
+            this.Controls.Add(this.gb按期还款);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.label15);
@@ -677,8 +677,8 @@ namespace FENREREN
             this.Text = "车辆信息管理";
             this.FormClosing += new FormClosingEventHandler(this.FrmEditVclRepayment_FormClosing);
             this.Load += new EventHandler(this.FrmEditVclRepayment_Load);
-            this.gb驾驶员登录信息.ResumeLayout(false);
-            this.gb驾驶员登录信息.PerformLayout();
+            this.gb按期还款.ResumeLayout(false);
+            this.gb按期还款.PerformLayout();
             ((ISupportInitialize)(this.nud按期还款总额)).EndInit();
             ((ISupportInitialize)(this.nud按期滞纳金)).EndInit();
             ((ISupportInitialize)(this.nud按期还款金额)).EndInit();

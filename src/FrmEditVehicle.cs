@@ -25,13 +25,13 @@ namespace FENREREN
         private OpenFileDialog openFileDialog1;
         private TabControl tabControl1;
         private TabPage tabPage1;
-        private GroupBox gb驾驶员登录信息;
+        private GroupBox gb车辆信息;
         private RadioButton rb_蓝色;
         private RadioButton rb_黄色;
         private Common.baseTextBox tbx车牌号码;
         private Label label1;
         private Label label2;
-        private GroupBox gb驾驶员基本信息;
+        private GroupBox gb其他信息;
         private Common.baseTextBox tbx经营范围;
         private Common.baseTextBox tbx车主名称;
         private Common.baseTextBox tbx经营许可证号;
@@ -374,7 +374,7 @@ namespace FENREREN
             this.openFileDialog1 = new OpenFileDialog();
             this.tabControl1 = new TabControl();
             this.tabPage1 = new TabPage();
-            this.gb驾驶员登录信息 = new GroupBox();
+            this.gb车辆信息 = new GroupBox();
             this.nud核定载客数 = new NumericUpDown();
             this.label4 = new Label();
             this.nud核定载重量 = new NumericUpDown();
@@ -397,7 +397,7 @@ namespace FENREREN
             this.label6 = new Label();
             this.tbx道路运输证号 = new Common.baseTextBox();
             this.label10 = new Label();
-            this.gb驾驶员基本信息 = new GroupBox();
+            this.gb其他信息 = new GroupBox();
             this.rb_Invalid = new RadioButton();
             this.rb_Valid = new RadioButton();
             this.tbx车主名称 = new Common.baseTextBox();
@@ -425,10 +425,10 @@ namespace FENREREN
             this.cbb经济类型 = new SelfDefinedOptions();
             this.tabControl1.SuspendLayout();
             this.tabPage1.SuspendLayout();
-            this.gb驾驶员登录信息.SuspendLayout();
+            this.gb车辆信息.SuspendLayout();
             ((ISupportInitialize)(this.nud核定载客数)).BeginInit();
             ((ISupportInitialize)(this.nud核定载重量)).BeginInit();
-            this.gb驾驶员基本信息.SuspendLayout();
+            this.gb其他信息.SuspendLayout();
             this.tabPage2.SuspendLayout();
             this.groupBox2.SuspendLayout();
             ((ISupportInitialize)(this.picPhoto)).BeginInit();
@@ -455,8 +455,8 @@ namespace FENREREN
             // 
             this.tabPage1.Controls.Add(this.btn从本系统迁入);
             this.tabPage1.Controls.Add(this.btn从运政系统获取);
-            this.tabPage1.Controls.Add(this.gb驾驶员登录信息);
-            this.tabPage1.Controls.Add(this.gb驾驶员基本信息);
+            this.tabPage1.Controls.Add(this.gb车辆信息);
+            this.tabPage1.Controls.Add(this.gb其他信息);
             this.tabPage1.Location = new Point(4, 39);
             this.tabPage1.Margin = new Padding(5);
             this.tabPage1.Name = "tabPage1";
@@ -466,44 +466,44 @@ namespace FENREREN
             this.tabPage1.Text = "车辆信息";
             this.tabPage1.UseVisualStyleBackColor = true;
             // 
-            // gb驾驶员登录信息
+            // gb车辆信息
             // 
-            this.gb驾驶员登录信息.Controls.Add(this.cbb经营组织方式);
-            this.gb驾驶员登录信息.Controls.Add(this.nud核定载客数);
-            this.gb驾驶员登录信息.Controls.Add(this.cbb运力来源);
-            this.gb驾驶员登录信息.Controls.Add(this.cbb二级维护周期);
-            this.gb驾驶员登录信息.Controls.Add(this.label4);
-            this.gb驾驶员登录信息.Controls.Add(this.nud核定载重量);
-            this.gb驾驶员登录信息.Controls.Add(this.dtp号牌变更日期);
-            this.gb驾驶员登录信息.Controls.Add(this.cbb资质等级);
-            this.gb驾驶员登录信息.Controls.Add(this.tbx经营线路);
-            this.gb驾驶员登录信息.Controls.Add(this.tbx经营范围);
-            this.gb驾驶员登录信息.Controls.Add(this.label11);
-            this.gb驾驶员登录信息.Controls.Add(this.rb_蓝色);
-            this.gb驾驶员登录信息.Controls.Add(this.rb_黄色);
-            this.gb驾驶员登录信息.Controls.Add(this.tbx车牌号码);
-            this.gb驾驶员登录信息.Controls.Add(this.label15);
-            this.gb驾驶员登录信息.Controls.Add(this.label1);
-            this.gb驾驶员登录信息.Controls.Add(this.label9);
-            this.gb驾驶员登录信息.Controls.Add(this.label16);
-            this.gb驾驶员登录信息.Controls.Add(this.label3);
-            this.gb驾驶员登录信息.Controls.Add(this.cbb车牌号码前缀);
-            this.gb驾驶员登录信息.Controls.Add(this.cbb车辆类别);
-            this.gb驾驶员登录信息.Controls.Add(this.label13);
-            this.gb驾驶员登录信息.Controls.Add(this.label2);
-            this.gb驾驶员登录信息.Controls.Add(this.label12);
-            this.gb驾驶员登录信息.Controls.Add(this.label5);
-            this.gb驾驶员登录信息.Controls.Add(this.label6);
-            this.gb驾驶员登录信息.Controls.Add(this.tbx道路运输证号);
-            this.gb驾驶员登录信息.Controls.Add(this.label10);
-            this.gb驾驶员登录信息.Location = new Point(10, 60);
-            this.gb驾驶员登录信息.Margin = new Padding(5);
-            this.gb驾驶员登录信息.Name = "gb驾驶员登录信息";
-            this.gb驾驶员登录信息.Padding = new Padding(5);
-            this.gb驾驶员登录信息.Size = new Size(779, 264);
-            this.gb驾驶员登录信息.TabIndex = 0;
-            this.gb驾驶员登录信息.TabStop = false;
-            this.gb驾驶员登录信息.Text = "车辆信息";
+            this.gb车辆信息.Controls.Add(this.cbb经营组织方式);
+            this.gb车辆信息.Controls.Add(this.nud核定载客数);
+            this.gb车辆信息.Controls.Add(this.cbb运力来源);
+            this.gb车辆信息.Controls.Add(this.cbb二级维护周期);
+            this.gb车辆信息.Controls.Add(this.label4);
+            this.gb车辆信息.Controls.Add(this.nud核定载重量);
+            this.gb车辆信息.Controls.Add(this.dtp号牌变更日期);
+            this.gb车辆信息.Controls.Add(this.cbb资质等级);
+            this.gb车辆信息.Controls.Add(this.tbx经营线路);
+            this.gb车辆信息.Controls.Add(this.tbx经营范围);
+            this.gb车辆信息.Controls.Add(this.label11);
+            this.gb车辆信息.Controls.Add(this.rb_蓝色);
+            this.gb车辆信息.Controls.Add(this.rb_黄色);
+            this.gb车辆信息.Controls.Add(this.tbx车牌号码);
+            this.gb车辆信息.Controls.Add(this.label15);
+            this.gb车辆信息.Controls.Add(this.label1);
+            this.gb车辆信息.Controls.Add(this.label9);
+            this.gb车辆信息.Controls.Add(this.label16);
+            this.gb车辆信息.Controls.Add(this.label3);
+            this.gb车辆信息.Controls.Add(this.cbb车牌号码前缀);
+            this.gb车辆信息.Controls.Add(this.cbb车辆类别);
+            this.gb车辆信息.Controls.Add(this.label13);
+            this.gb车辆信息.Controls.Add(this.label2);
+            this.gb车辆信息.Controls.Add(this.label12);
+            this.gb车辆信息.Controls.Add(this.label5);
+            this.gb车辆信息.Controls.Add(this.label6);
+            this.gb车辆信息.Controls.Add(this.tbx道路运输证号);
+            this.gb车辆信息.Controls.Add(this.label10);
+            this.gb车辆信息.Location = new Point(10, 60);
+            this.gb车辆信息.Margin = new Padding(5);
+            this.gb车辆信息.Name = "gb车辆信息";
+            this.gb车辆信息.Padding = new Padding(5);
+            this.gb车辆信息.Size = new Size(779, 264);
+            this.gb车辆信息.TabIndex = 0;
+            this.gb车辆信息.TabStop = false;
+            this.gb车辆信息.Text = "车辆信息";
             // 
             // nud核定载客数
             // 
@@ -739,25 +739,25 @@ namespace FENREREN
             this.label10.TabIndex = 2;
             this.label10.Text = "车辆类别：";
             // 
-            // gb驾驶员基本信息
+            // gb其他信息
             // 
-            this.gb驾驶员基本信息.Controls.Add(this.rb_Invalid);
-            this.gb驾驶员基本信息.Controls.Add(this.cbb经济类型);
-            this.gb驾驶员基本信息.Controls.Add(this.rb_Valid);
-            this.gb驾驶员基本信息.Controls.Add(this.tbx车主名称);
-            this.gb驾驶员基本信息.Controls.Add(this.label17);
-            this.gb驾驶员基本信息.Controls.Add(this.tbx经营许可证号);
-            this.gb驾驶员基本信息.Controls.Add(this.label14);
-            this.gb驾驶员基本信息.Controls.Add(this.label8);
-            this.gb驾驶员基本信息.Controls.Add(this.label7);
-            this.gb驾驶员基本信息.Location = new Point(10, 334);
-            this.gb驾驶员基本信息.Margin = new Padding(5);
-            this.gb驾驶员基本信息.Name = "gb驾驶员基本信息";
-            this.gb驾驶员基本信息.Padding = new Padding(5);
-            this.gb驾驶员基本信息.Size = new Size(779, 130);
-            this.gb驾驶员基本信息.TabIndex = 0;
-            this.gb驾驶员基本信息.TabStop = false;
-            this.gb驾驶员基本信息.Text = "其他信息";
+            this.gb其他信息.Controls.Add(this.rb_Invalid);
+            this.gb其他信息.Controls.Add(this.cbb经济类型);
+            this.gb其他信息.Controls.Add(this.rb_Valid);
+            this.gb其他信息.Controls.Add(this.tbx车主名称);
+            this.gb其他信息.Controls.Add(this.label17);
+            this.gb其他信息.Controls.Add(this.tbx经营许可证号);
+            this.gb其他信息.Controls.Add(this.label14);
+            this.gb其他信息.Controls.Add(this.label8);
+            this.gb其他信息.Controls.Add(this.label7);
+            this.gb其他信息.Location = new Point(10, 334);
+            this.gb其他信息.Margin = new Padding(5);
+            this.gb其他信息.Name = "gb其他信息";
+            this.gb其他信息.Padding = new Padding(5);
+            this.gb其他信息.Size = new Size(779, 130);
+            this.gb其他信息.TabIndex = 0;
+            this.gb其他信息.TabStop = false;
+            this.gb其他信息.Text = "其他信息";
             // 
             // rb_Invalid
             // 
@@ -1071,12 +1071,12 @@ namespace FENREREN
             this.Load += new EventHandler(this.FrmEditVehicle_Load);
             this.tabControl1.ResumeLayout(false);
             this.tabPage1.ResumeLayout(false);
-            this.gb驾驶员登录信息.ResumeLayout(false);
-            this.gb驾驶员登录信息.PerformLayout();
+            this.gb车辆信息.ResumeLayout(false);
+            this.gb车辆信息.PerformLayout();
             ((ISupportInitialize)(this.nud核定载客数)).EndInit();
             ((ISupportInitialize)(this.nud核定载重量)).EndInit();
-            this.gb驾驶员基本信息.ResumeLayout(false);
-            this.gb驾驶员基本信息.PerformLayout();
+            this.gb其他信息.ResumeLayout(false);
+            this.gb其他信息.PerformLayout();
             this.tabPage2.ResumeLayout(false);
             this.groupBox2.ResumeLayout(false);
             ((ISupportInitialize)(this.picPhoto)).EndInit();
