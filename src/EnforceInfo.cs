@@ -353,15 +353,15 @@ namespace FENREREN
 
                     if (strData[i] != null)
                     {
-                        string[] oo = strData[i].Split(new char[] { '^' });
-                        int curRow = Convert.ToInt32(oo[0]);
-                        string namecol = oo[1];
-                        string namecol2 = oo[2];
+                        string[] parts = strData[i].Split(new char[] { '^' });
+                        int curRow = Convert.ToInt32(parts[0]);
+                        string namecol = parts[1];
+                        string cellText = parts[2];
                         // The form is "picPhoto,path,width,height". The picture's top-left corner
                         // is placed at the cell's top-left corner. A missing file is ignored.
-                        if (namecol2.StartsWith("picPhoto"))//处理照片：此数据用picPhoto开头，紧接着逗号后面是照片地址
+                        if (cellText.StartsWith("picPhoto"))//处理照片：此数据用picPhoto开头，紧接着逗号后面是照片地址
                         {
-                            string[] pho = namecol2.Split(new char[] { ',' });
+                            string[] pho = cellText.Split(new char[] { ',' });
                             if (File.Exists(pho[1]))
                             {
                                 Microsoft.Office.Interop.Excel.Range range = (Microsoft.Office.Interop.Excel.Range)ws.get_Range(namecol + curRow, Type.Missing);
@@ -372,9 +372,9 @@ namespace FENREREN
                                     left, top, Convert.ToSingle(pho[2]), Convert.ToSingle(pho[3]));
                             }
                         }
-                        else if (namecol2.StartsWith("picImage"))//处理照片：此数据用picImage开头，紧接着逗号后面是照片地址
+                        else if (cellText.StartsWith("picImage"))//处理照片：此数据用picImage开头，紧接着逗号后面是照片地址
                         {
-                            string[] pho = namecol2.Split(new char[] { ',' });
+                            string[] pho = cellText.Split(new char[] { ',' });
                             if (File.Exists(pho[1]))
                             {
                                 Microsoft.Office.Interop.Excel.Range range = (Microsoft.Office.Interop.Excel.Range)ws.get_Range(namecol + curRow, Type.Missing);
@@ -384,17 +384,16 @@ namespace FENREREN
                                 // picture 40 wide gives left 120.
                                 float left = Convert.ToSingle(range.Left) + Convert.ToSingle(range.Width) / 2;
                                 float top = Convert.ToSingle(range.Top) + Convert.ToSingle(range.Height) / 2;
-                                float fWith = 0, fHeight = 0;
-                                fWith = left - Convert.ToSingle(pho[2]) / 2;
-                                fHeight = top - Convert.ToSingle(pho[3]) / 2;
+                                float picLeft = left - Convert.ToSingle(pho[2]) / 2;
+                                float picTop = top - Convert.ToSingle(pho[3]) / 2;
 
                                 ws.Shapes.AddPicture(pho[1], Microsoft.Office.Core.MsoTriState.msoFalse, Microsoft.Office.Core.MsoTriState.msoTrue,
-                                    fWith, fHeight, Convert.ToSingle(pho[2]), Convert.ToSingle(pho[3]));
+                                    picLeft, picTop, Convert.ToSingle(pho[2]), Convert.ToSingle(pho[3]));
                             }
                         }
-                        else if (namecol2.StartsWith("LongLine")) //加粗的线
+                        else if (cellText.StartsWith("LongLine")) //加粗的线
                         {
-                            string[] pho = namecol2.Split(new char[] { ',' });
+                            string[] pho = cellText.Split(new char[] { ',' });
                             Microsoft.Office.Interop.Excel.Range begin = (Microsoft.Office.Interop.Excel.Range)ws.get_Range(namecol + curRow, Type.Missing);
                             begin.Select();
                             float beginLeft = (float)Convert.ToSingle(begin.Left);
@@ -407,17 +406,17 @@ namespace FENREREN
                             float endTop = (float)Convert.ToSingle(end.Top) + Convert.ToSingle(end.Height);
                             ws.Shapes.AddLine(beginLeft, beginTop, endLeft, endTop);
                         }
-                        else if (namecol2 == "\\")//斜线状态，左对齐的线。
+                        else if (cellText == "\\")//斜线状态，左对齐的线。
                         {
-                            Microsoft.Office.Interop.Excel.Range namecol3 = (Microsoft.Office.Interop.Excel.Range)ws.get_Range(namecol + curRow, Type.Missing);
-                            namecol3.Borders[Microsoft.Office.Interop.Excel.XlBordersIndex.xlDiagonalDown].LineStyle = Microsoft.Office.Interop.Excel.XlLineStyle.xlContinuous;
-                            namecol3.Borders[Microsoft.Office.Interop.Excel.XlBordersIndex.xlDiagonalDown].ColorIndex = Microsoft.Office.Interop.Excel.XlColorIndex.xlColorIndexAutomatic;
-                            namecol3.Borders[Microsoft.Office.Interop.Excel.XlBordersIndex.xlDiagonalUp].LineStyle = Microsoft.Office.Interop.Excel.XlLineStyle.xlLineStyleNone;
+                            Microsoft.Office.Interop.Excel.Range cell = (Microsoft.Office.Interop.Excel.Range)ws.get_Range(namecol + curRow, Type.Missing);
+                            cell.Borders[Microsoft.Office.Interop.Excel.XlBordersIndex.xlDiagonalDown].LineStyle = Microsoft.Office.Interop.Excel.XlLineStyle.xlContinuous;
+                            cell.Borders[Microsoft.Office.Interop.Excel.XlBordersIndex.xlDiagonalDown].ColorIndex = Microsoft.Office.Interop.Excel.XlColorIndex.xlColorIndexAutomatic;
+                            cell.Borders[Microsoft.Office.Interop.Excel.XlBordersIndex.xlDiagonalUp].LineStyle = Microsoft.Office.Interop.Excel.XlLineStyle.xlLineStyleNone;
                         }
                         else
                         {
                             // Any other value is written as plain cell text.
-                            ws.Cells[curRow, namecol] = namecol2;
+                            ws.Cells[curRow, namecol] = cellText;
                         }
                     }
                     #endregion

@@ -99,25 +99,25 @@ namespace FENREREN
         /// </summary>
         public static string[] BuildPrintData(DataTable dtPrint)
         {
-            int num = 10;
-            string[] strArray = new string[num * dtPrint.Rows.Count];
-            int num2 = 3;
+            int fieldCount = 10;
+            string[] content = new string[fieldCount * dtPrint.Rows.Count];
+            int firstRow = 3;
             for (int i = 0; i < dtPrint.Rows.Count; i++)
             {
-                strArray[num * i] = string.Format("{0}^{1}^{2}", num2 + i, "A", dtPrint.Rows[i]["车牌号码"]);
-                strArray[(num * i) + 1] = string.Format("{0}^{1}^{2}", num2 + i, "B", dtPrint.Rows[i]["车牌颜色"]);
+                content[fieldCount * i] = string.Format("{0}^{1}^{2}", firstRow + i, "A", dtPrint.Rows[i]["车牌号码"]);
+                content[(fieldCount * i) + 1] = string.Format("{0}^{1}^{2}", firstRow + i, "B", dtPrint.Rows[i]["车牌颜色"]);
                 // Convert.ToDateTime throws on a null date cell. During export the exception is
                 // caught and reported by btnExport_Click.
-                strArray[(num * i) + 2] = string.Format("{0}^{1}^{2}", num2 + i, "C", Convert.ToDateTime(dtPrint.Rows[i]["事故发生日期"]).ToString("yyyy年MM月dd日"));
-                strArray[(num * i) + 3] = string.Format("{0}^{1}^{2}", num2 + i, "D", dtPrint.Rows[i]["事故发生地点"]);
-                strArray[(num * i) + 4] = string.Format("{0}^{1}^{2}", num2 + i, "E", dtPrint.Rows[i]["事故性质"]);
-                strArray[(num * i) + 5] = string.Format("{0}^{1}^{2}", num2 + i, "F", dtPrint.Rows[i]["事故责任"]);
-                strArray[(num * i) + 6] = string.Format("{0}^{1}^{2}", num2 + i, "G", dtPrint.Rows[i]["事故种类及车辆损坏情况"]);
-                strArray[(num * i) + 7] = string.Format("{0}^{1}^{2}", num2 + i, "H", dtPrint.Rows[i]["直接经济损失"]);
-                strArray[(num * i) + 8] = string.Format("{0}^{1}^{2}", num2 + i, "I", dtPrint.Rows[i]["登记人"]);
-                strArray[(num * i) + 9] = string.Format("{0}^{1}^{2}", num2 + i, "J", Convert.ToDateTime(dtPrint.Rows[i]["登记时间"]).ToString("yyyy-MM-dd HH:mm"));
+                content[(fieldCount * i) + 2] = string.Format("{0}^{1}^{2}", firstRow + i, "C", Convert.ToDateTime(dtPrint.Rows[i]["事故发生日期"]).ToString("yyyy年MM月dd日"));
+                content[(fieldCount * i) + 3] = string.Format("{0}^{1}^{2}", firstRow + i, "D", dtPrint.Rows[i]["事故发生地点"]);
+                content[(fieldCount * i) + 4] = string.Format("{0}^{1}^{2}", firstRow + i, "E", dtPrint.Rows[i]["事故性质"]);
+                content[(fieldCount * i) + 5] = string.Format("{0}^{1}^{2}", firstRow + i, "F", dtPrint.Rows[i]["事故责任"]);
+                content[(fieldCount * i) + 6] = string.Format("{0}^{1}^{2}", firstRow + i, "G", dtPrint.Rows[i]["事故种类及车辆损坏情况"]);
+                content[(fieldCount * i) + 7] = string.Format("{0}^{1}^{2}", firstRow + i, "H", dtPrint.Rows[i]["直接经济损失"]);
+                content[(fieldCount * i) + 8] = string.Format("{0}^{1}^{2}", firstRow + i, "I", dtPrint.Rows[i]["登记人"]);
+                content[(fieldCount * i) + 9] = string.Format("{0}^{1}^{2}", firstRow + i, "J", Convert.ToDateTime(dtPrint.Rows[i]["登记时间"]).ToString("yyyy-MM-dd HH:mm"));
             }
-            return strArray;
+            return content;
         }
 
         public override void InitControls()
