@@ -364,10 +364,10 @@ namespace FENREREN
                             string[] pho = cellText.Split(new char[] { ',' });
                             if (File.Exists(pho[1]))
                             {
-                                Microsoft.Office.Interop.Excel.Range range = (Microsoft.Office.Interop.Excel.Range)ws.get_Range(namecol + curRow, Type.Missing);
+                                Microsoft.Office.Interop.Excel.Range range = ws.get_Range(namecol + curRow, Type.Missing);
                                 range.Select();
-                                float left = (float)Convert.ToSingle(range.Left);
-                                float top = (float)Convert.ToSingle(range.Top);
+                                float left = Convert.ToSingle(range.Left);
+                                float top = Convert.ToSingle(range.Top);
                                 ws.Shapes.AddPicture(pho[1], Microsoft.Office.Core.MsoTriState.msoFalse, Microsoft.Office.Core.MsoTriState.msoTrue,
                                     left, top, Convert.ToSingle(pho[2]), Convert.ToSingle(pho[3]));
                             }
@@ -377,7 +377,7 @@ namespace FENREREN
                             string[] pho = cellText.Split(new char[] { ',' });
                             if (File.Exists(pho[1]))
                             {
-                                Microsoft.Office.Interop.Excel.Range range = (Microsoft.Office.Interop.Excel.Range)ws.get_Range(namecol + curRow, Type.Missing);
+                                Microsoft.Office.Interop.Excel.Range range = ws.get_Range(namecol + curRow, Type.Missing);
                                 range.Select();
                                 // A picImage is centred on the cell: offset = cell centre −
                                 // size/2. For example, a cell with left 100 and width 80 and a
@@ -394,21 +394,21 @@ namespace FENREREN
                         else if (cellText.StartsWith("LongLine")) //加粗的线
                         {
                             string[] pho = cellText.Split(new char[] { ',' });
-                            Microsoft.Office.Interop.Excel.Range begin = (Microsoft.Office.Interop.Excel.Range)ws.get_Range(namecol + curRow, Type.Missing);
+                            Microsoft.Office.Interop.Excel.Range begin = ws.get_Range(namecol + curRow, Type.Missing);
                             begin.Select();
-                            float beginLeft = (float)Convert.ToSingle(begin.Left);
-                            float beginTop = (float)Convert.ToSingle(begin.Top);
+                            float beginLeft = Convert.ToSingle(begin.Left);
+                            float beginTop = Convert.ToSingle(begin.Top);
                             // The form is "LongLine,endRow,endColumn". The line runs from the
                             // start cell's top-left corner to the end cell's bottom-right corner.
-                            Microsoft.Office.Interop.Excel.Range end = (Microsoft.Office.Interop.Excel.Range)ws.get_Range(pho[2] + pho[1], Type.Missing);
+                            Microsoft.Office.Interop.Excel.Range end = ws.get_Range(pho[2] + pho[1], Type.Missing);
                             end.Select();
-                            float endLeft = (float)Convert.ToSingle(end.Left) + Convert.ToSingle(end.Width);
-                            float endTop = (float)Convert.ToSingle(end.Top) + Convert.ToSingle(end.Height);
+                            float endLeft = Convert.ToSingle(end.Left) + Convert.ToSingle(end.Width);
+                            float endTop = Convert.ToSingle(end.Top) + Convert.ToSingle(end.Height);
                             ws.Shapes.AddLine(beginLeft, beginTop, endLeft, endTop);
                         }
                         else if (cellText == "\\")//斜线状态，左对齐的线。
                         {
-                            Microsoft.Office.Interop.Excel.Range cell = (Microsoft.Office.Interop.Excel.Range)ws.get_Range(namecol + curRow, Type.Missing);
+                            Microsoft.Office.Interop.Excel.Range cell = ws.get_Range(namecol + curRow, Type.Missing);
                             cell.Borders[Microsoft.Office.Interop.Excel.XlBordersIndex.xlDiagonalDown].LineStyle = Microsoft.Office.Interop.Excel.XlLineStyle.xlContinuous;
                             cell.Borders[Microsoft.Office.Interop.Excel.XlBordersIndex.xlDiagonalDown].ColorIndex = Microsoft.Office.Interop.Excel.XlColorIndex.xlColorIndexAutomatic;
                             cell.Borders[Microsoft.Office.Interop.Excel.XlBordersIndex.xlDiagonalUp].LineStyle = Microsoft.Office.Interop.Excel.XlLineStyle.xlLineStyleNone;
@@ -538,7 +538,7 @@ namespace FENREREN
                 {
                     // Column i maps to the letter 'A'+i, which is valid only for up to 26 columns.
                     // Row 1 must hold the column names in the same order.
-                    if (ws.Cells[1, ((char)(i + 65)).ToString()].Value != dt.Columns[i].ColumnName)
+                    if (ws.Cells[1, ((char)('A' + i)).ToString()].Value != dt.Columns[i].ColumnName)
                     {
                         MessageBox.Show("当前Excel文件不是指定的模板，请选择正确的Excel文件后重试！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
@@ -555,7 +555,7 @@ namespace FENREREN
                     DataRow dr = dt.NewRow();
                     for (int j = 0; j < dt.Columns.Count; j++)
                     {
-                        dr[j] = ws.Cells[i, ((char)(j + 65)).ToString()].Value;
+                        dr[j] = ws.Cells[i, ((char)('A' + j)).ToString()].Value;
                     }
 
                     dt.Rows.Add(dr);

@@ -124,7 +124,7 @@ namespace FENREREN
         {
              // Sets the start to the first day of the current month. For example, on the 17th this
              // goes back 16 days. The time part is dropped by the query's date format.
-             this.dtpBeginDate.Value = DateTime.Now.AddDays((double)(1 - DateTime.Today.Day));
+             this.dtpBeginDate.Value = DateTime.Now.AddDays(1 - DateTime.Today.Day);
              this.dgvList.AutoGenerateColumns = false;
              // The table must exist before the initial search, because btnSearch_Click merges into
              // it and btnExport_Click reads its row count.
