@@ -44,8 +44,7 @@ namespace FENREREN
             frm.IsAutoLogin = Settings.Default.AutoLogin;
             frm.CopyRightText = "";
             // Login is modal, so nothing loads until it returns OK.
-            bool result = frm.ShowDialog() == DialogResult.OK;
-            if (!result)
+            if (frm.ShowDialog() != DialogResult.OK)
             {
                 Application.Exit();
             }

@@ -101,8 +101,7 @@ namespace FENREREN
                 EnforceInfo._enterprise.菜单功能.DefaultView.Sort = "排序号 asc";
                 foreach (DataRowView dr2 in EnforceInfo._enterprise.菜单功能.DefaultView)
                 {
-                    int i = Convert.ToInt32(dr2["功能ID"]);
-                    FENREREN.EnterpriseService.Enterprise.功能Row Sel功能Row = EnforceInfo._enterprise.功能.FindBy功能ID(i);
+                    FENREREN.EnterpriseService.Enterprise.功能Row Sel功能Row = EnforceInfo._enterprise.功能.FindBy功能ID(Convert.ToInt32(dr2["功能ID"]));
                     TreeNode tv = new TreeNode();
                     tv.Text = Sel功能Row.显示文本;
                     tv.Name = Sel功能Row.功能ID.ToString();
@@ -121,7 +120,6 @@ namespace FENREREN
             // 功能ID.
             if (e.Node.Level < 1) return;
             int FormID = Convert.ToInt32(e.Node.Name);
-            string S模块名称 = e.Node.Text;
             try
             {
                 FENREREN.EnterpriseService.Enterprise.功能Row Sel功能Row = EnforceInfo._enterprise.功能.FindBy功能ID(FormID);
