@@ -42,8 +42,8 @@ namespace FENREREN
 
             _BnsEnterprise.Url = "http://www.service.example:104/EnterpriseService.asmx";        //正式
             // The other three endpoints are built by swapping the .asmx file name, so they always
-            // share the host and port of the enterprise URL. Changing the URL on line 44 moves all
-            // four services.
+            // share the host and port of the enterprise URL. Changing the URL above moves all four
+            // services.
             _BnsDriver.Url = _BnsEnterprise.Url.Replace("EnterpriseService.asmx", "DriverService.asmx");
             _BnsVehicle.Url = _BnsEnterprise.Url.Replace("EnterpriseService.asmx", "VehicleService.asmx");
             _BnsPlatform.Url = _BnsEnterprise.Url.Replace("EnterpriseService.asmx", "PlatformService.asmx");
